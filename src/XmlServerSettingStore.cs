@@ -165,8 +165,9 @@ namespace Expand.Core.Setting
 
         public IServerSettingStore Reload()
         {
-            // Fills this same instance from the file rather than building a new one. Throws if the
-            // file does not exist.
+            // Fills this same instance from the file rather than building a new one, after dropping
+            // the sites held, so only the file's sites remain. Throws if the file does not exist.
+            Sites.Clear();
             JsonConvert.PopulateObject(System.IO.File.ReadAllText(StoreFilename), this);
             return this;
         }
