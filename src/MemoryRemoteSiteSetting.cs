@@ -86,6 +86,7 @@ namespace Expand.Core.Setting {
             LastLogon = CloneFrom.LastLogon;
             LastLogonUsername = CloneFrom.LastLogonUsername;
             Title = CloneFrom.Title;
+            UseWebProxy = CloneFrom.UseWebProxy;
         }
 
         [XmlIgnore]
