@@ -40,5 +40,14 @@ namespace Expand.Core.Setting.Tests {
             settings.Save();
             Assert.Equal("http-host", store.DbHosts[0].LiteHttpTransport.Address);
         }
+
+        [Fact]
+        public void ServiceAccountPasswordIsKeptEncrypted() {
+            foreach (var service in new IServerWindowsServiceSetting[] { new XmlServerWindowsServiceSetting(), new MemoryServerWindowsServiceSetting() }) {
+                service.AccountPlainPassword = "account-secret";
+                Assert.Equal("account-secret", service.AccountPlainPassword);
+                Assert.NotEqual("account-secret", service.AccountPassword);
+            }
+        }
     }
 }
