@@ -19,14 +19,15 @@ namespace Expand.Core.Setting {
             str.AppendLine("Default Email: {3}");
             str.AppendLine("Username: {4}");
             str.AppendLine("Password: {5}");
-            // Indexes {0} to {5} must stay in step with the order of the arguments below.
+            // Indexes {0} to {5} must stay in step with the order of the arguments below. The
+            // password itself is never shown, only whether one is set.
             return string.Format(str.ToString(),
                 Setting.ServerHostName,
                 Setting.SmtpServerAddress,
                 Setting.SmtpPort,
                 Setting.DefaultSenderEmailAddress,
                 Setting.SmtpUsername,
-                Setting.SmtpPlainPassword);
+                string.IsNullOrEmpty(Setting.SmtpPassword) ? "" : "********");
         }
     }
 }

@@ -67,11 +67,12 @@ namespace Expand.Core.Setting {
         }
 
         /// <summary>
-        /// Copies only the certificate Data, not its password; Http and LiteHttp become new copies.
+        /// Copies the certificate Data and its password; Http and LiteHttp become new copies.
         /// The source and its Certificate must not be null.
         /// </summary>
         public void Clone(IRemoteSiteSetting CloneFrom) {
             Certificate.Data = CloneFrom.Certificate.Data;
+            Certificate.Password = CloneFrom.Certificate.Password;
             DbCode = CloneFrom.DbCode;
             Http = new MemoryTransportSetting(CloneFrom.Http);
             LiteHttp = new MemoryTransportSetting(CloneFrom.LiteHttp);

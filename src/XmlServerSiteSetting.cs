@@ -63,7 +63,8 @@ namespace Expand.Core.Setting
 
         /// <summary>
         /// Computed from the other fields by ServerSiteSettingHelper. It is written to the file on
-        /// save but, having no setter, never read back.
+        /// save, once the database location and name are set, but, having no setter, never read
+        /// back.
         /// </summary>
         public string ConnectionString
         {
@@ -71,6 +72,11 @@ namespace Expand.Core.Setting
             {
                 return ServerSiteSettingHelper.GetConnectionString(this);
             }
+        }
+
+        public bool ShouldSerializeConnectionString()
+        {
+            return !string.IsNullOrEmpty(DatabaseLocation) && !string.IsNullOrEmpty(DatabaseName);
         }
 
         public string DatabaseLocation

@@ -22,7 +22,7 @@ namespace Expand.Core.Setting.Tests {
         }
 
         [Fact]
-        public void GetStringPutsEachValueOnItsOwnLine() {
+        public void GetStringPutsEachValueOnItsOwnLineAndHidesThePassword() {
             var setting = NewSetting();
             setting.SmtpPlainPassword = "smtp-secret";
             var lines = EmailHelper.GetString(setting).Split(Environment.NewLine);
@@ -30,7 +30,7 @@ namespace Expand.Core.Setting.Tests {
             Assert.Equal("SMTP Server: smtp.example.com:587", lines[1]);
             Assert.Equal("Default Email: bms@example.com", lines[2]);
             Assert.Equal("Username: mailer", lines[3]);
-            Assert.Equal("Password: smtp-secret", lines[4]);
+            Assert.Equal("Password: ********", lines[4]);
         }
 
         [Fact]

@@ -13,6 +13,7 @@ namespace Expand.Core.Setting.Tests {
             Assert.Equal(Expected.LiteHttp.Address, Actual.LiteHttp.Address);
             Assert.Equal(Expected.LiteHttp.Port, Actual.LiteHttp.Port);
             Assert.Equal(Expected.Certificate.Data, Actual.Certificate.Data);
+            Assert.Equal("cert-secret", Actual.Certificate.PlainPassword);
             Assert.Equal(Expected.LastLogon, Actual.LastLogon);
             Assert.Equal(Expected.LastLogonUsername, Actual.LastLogonUsername);
             Assert.Equal(Expected.ServiceMaxCalls, Actual.ServiceMaxCalls);
@@ -31,6 +32,7 @@ namespace Expand.Core.Setting.Tests {
             site.LiteHttp.Address = "lite.example.com";
             site.LiteHttp.Port = 8081;
             site.Certificate.Data = Convert.ToBase64String(new byte[] { 1, 2, 3 });
+            site.Certificate.PlainPassword = "cert-secret";
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             site.SaveXML(path);
 

@@ -23,6 +23,11 @@ namespace Expand.Core.Setting.Tests {
             store.Save();
             Assert.True(File.Exists(path));
 
+            // A new site has no database details yet, and still saves.
+            store.Sites.Add(new XmlServerSiteSetting { Title = "New" });
+            store.Save();
+            Assert.Equal("New", XmlServerSettingStore.Load(path).Sites[0].Title);
+
             File.WriteAllText(path, "null");
             Assert.Empty(XmlServerSettingStore.Load(path).Sites);
         }
