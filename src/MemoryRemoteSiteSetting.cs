@@ -14,8 +14,8 @@ namespace Expand.Core.Setting {
             }
         }
         public void SaveXML(Stream stream) {
-            var x = new XmlSerializer(typeof(MemoryRemoteSiteSetting));
-            x.Serialize(stream, this);
+            var serializer = new XmlSerializer(typeof(MemoryRemoteSiteSetting));
+            serializer.Serialize(stream, this);
         }
         public void LoadXML(string filename) {
             // FileMode.Open throws if the file does not exist.
@@ -24,7 +24,7 @@ namespace Expand.Core.Setting {
             }
         }
         private void LoadXML(Stream stream) {
-            var x = new XmlSerializer(typeof(MemoryRemoteSiteSetting));
+            var serializer = new XmlSerializer(typeof(MemoryRemoteSiteSetting));
 
             string txt;
             // Disposing the reader also closes the given stream, so it cannot be used after
@@ -45,7 +45,7 @@ namespace Expand.Core.Setting {
 
                     // The deserialized object is copied into this instance through Clone rather
                     // than replacing it.
-                    Clone(x.Deserialize(mstr) as MemoryRemoteSiteSetting);
+                    Clone(serializer.Deserialize(mstr) as MemoryRemoteSiteSetting);
                 }
             }
 
