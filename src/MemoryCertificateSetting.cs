@@ -34,11 +34,11 @@ namespace Expand.Core.Setting {
         public void SetCertificate(string FilePath) {
             // The helper takes the setting by ref, so this is copied into a local first. The
             // helper only assigns Data, so the local still refers to this instance.
-            var Me = this as ICertificateSetting;
+            ICertificateSetting Me = this;
             CertificateHelper.SetCertificate(ref Me, FilePath);
         }
         public void SetCertificate(byte[] CertData) {
-            var Me = this as ICertificateSetting;
+            ICertificateSetting Me = this;
             CertificateHelper.SetCertificate(ref Me, CertData);
         }
 

@@ -22,13 +22,13 @@ namespace Expand.Core.Setting
 
         public void SetCertificate(string FilePath)
         {
-            var Me = this as ICertificateSetting;
+            ICertificateSetting Me = this;
             CertificateHelper.SetCertificate(ref Me, FilePath);
         }
 
         public void SetCertificate(byte[] CertData)
         {
-            var Me = this as ICertificateSetting;
+            ICertificateSetting Me = this;
             CertificateHelper.SetCertificate(ref Me, CertData);
         }
 
